@@ -14,8 +14,8 @@ public class Proxy
     {
         try
         {
-            string[] name = tag.Split('#');
-            var player = await client.GetFromJsonAsync<Dictionary<string, string>>($"player/{region}/{name[0]}/{name[1]}");
+            string[] parts = tag.Split('#');
+            var player = await client.GetFromJsonAsync<Dictionary<string, string>>($"player/{region}/{parts[0]}/{parts[1]}");
             return new(ranks[player["tier"]], player["level"], null);
         }
         catch (Exception e)
